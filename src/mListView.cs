@@ -1,0 +1,141 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using System.Diagnostics;
+using SolviDor.Global;
+
+
+namespace SolviDor
+{
+    /// <summary>
+    /// Bietet einen erweiterten Listview auf Basis der Standard-Listview, 
+    /// dessen Gruppen ein- und ausgeklappt werden können.
+    /// </summary>
+    public class mListView : ListView
+    {
+        /// <summary>
+        /// Used to send LVM_SETGROUPINFO, which ListView and ListViewGroup offer no managed way to
+        /// send.
+        /// </summary>
+        [DllImport("user32.dll")]
+        static extern int SendMessage(IntPtr window, int message, int wParam, IntPtr lParam);
+
+
+        public mListView() : base()
+        {
+        }
+
+
+
+        // wird ausgelöst, wenn das Handle erstellt wurde.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            // Group state can only be set once the native handle exists, so this runs after
+            // base.OnHandleCreated.
+            SetGroupCollapse(GroupState.COLLAPSIBLE); //Gruppen auch einklapbar machen
+        }
+
+
+        /// <summary>
+        /// Gruppen klappen wieder auf und neuladen
+        /// </summary>
+        public void Aktualisieren()
+        {
+            SetGroupCollapse(GroupState.COLLAPSIBLE);
+
+        }
+
+
+
+        public void Expand()
+        {
+            SetGroupCollapse(GroupState.COLLAPSIBLE);
+        }
+
+        public void Collapse()
+        {
+            SetGroupCollapse(GroupState.COLLAPSED | GroupState.COLLAPSIBLE);
+        }
+
+        private void SetGroupCollapse(GroupState state)
+        {
+
+            // Passes each index i as the group id, from 0 up to and including Groups.Count.
+            for (int i = 0; i <= Groups.Count; i++)
+            {
+                LVGROUP oGroup = new LVGROUP();
+                // cbSize must hold the marshalled size of the struct so the control reads the
+                // right layout.
+                oGroup.cbSize = Marshal.SizeOf(oGroup);
+                oGroup.state = (int)state;
+                // With only LVGF_STATE in the mask, only the state field is applied.
+                oGroup.mask = ListViewGroupMask.LVGF_STATE;
+                oGroup.iGroupId = i;
+
+                oGroup.img = SolviDor.Global.Sys.GetImageListPrio().Images[0];
+
+
+                IntPtr pGroup = IntPtr.Zero;
+                try
+                {
+                    pGroup = Marshal.AllocHGlobal(oGroup.cbSize);
+                    Marshal.StructureToPtr(oGroup, pGroup, false);
+                    // The message reads the struct synchronously, so the buffer can be freed right
+                    // after the call.
+                    SendMessage(this.Handle, (int)ListViewMessages.LVM_SETGROUPINFO, i, pGroup);
+                }
+                catch (Exception ex)
+                {
+                    Trace.WriteLine(ex.Message + Environment.NewLine + ex.StackTrace);
+                }
+                finally
+                {
+                    // Runs even when allocation or marshalling throws; FreeHGlobal accepts
+                    // IntPtr.Zero.
+                    Marshal.FreeHGlobal(pGroup);
+                }
+            }
+
+        }
+
+        /// <summary>
+        /// Collapses only groups whose header equals name exactly, comparing headers from index 0
+        /// up to Groups.Count - 2.
+        /// </summary>
+        public void SetGroupCollapse(string name)
+        {
+            GroupState state = GroupState.COLLAPSED | GroupState.COLLAPSIBLE;
+            for (int i = 0; i < Groups.Count-1; i++)
+            {
+                if (Groups[i].Header == name)
+                {
+                    LVGROUP oGroup = new LVGROUP();
+                    oGroup.cbSize = Marshal.SizeOf(oGroup);
+                    oGroup.state = (int)state;
+                    oGroup.mask = ListViewGroupMask.LVGF_STATE;
+                    // The list index is sent as the group id, so this assumes group ids match list
+                    // positions.
+                    oGroup.iGroupId = i;
+                    IntPtr pGroup = IntPtr.Zero;
+                    try
+                    {
+                        pGroup = Marshal.AllocHGlobal(oGroup.cbSize);
+                        Marshal.StructureToPtr(oGroup, pGroup, false);
+                        SendMessage(this.Handle, (int)ListViewMessages.LVM_SETGROUPINFO, i, pGroup);
+                    }
+                    catch (Exception ex)
+                    {
+                        Trace.WriteLine(ex.Message + Environment.NewLine + ex.StackTrace);
+                    }
+                    finally
+                    {
+                        Marshal.FreeHGlobal(pGroup);
+                    }
+                }
+            }
+
+        }
+
+    }
+}
