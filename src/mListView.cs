@@ -138,4 +138,48 @@ namespace SolviDor
         }
 
     }
+
+    /// <summary>
+    /// Win32-Struktur LVGROUP (commctrl.h), wie sie LVM_SETGROUPINFO erwartet.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct LVGROUP
+    {
+        public int cbSize;
+        public ListViewGroupMask mask;
+        public IntPtr pszHeader;
+        public int cchHeader;
+        public IntPtr pszFooter;
+        public int cchFooter;
+        public int iGroupId;
+        public int stateMask;
+        public int state;
+        public int uAlign;
+
+        /// <summary>
+        /// Win32's LVGROUP has no field for an image, so it is not stored or marshalled.
+        /// </summary>
+        public System.Drawing.Image img
+        {
+            set { }
+        }
+    }
+
+    [Flags]
+    public enum GroupState
+    {
+        COLLAPSED = 0x1,
+        COLLAPSIBLE = 0x8
+    }
+
+    [Flags]
+    public enum ListViewGroupMask
+    {
+        LVGF_STATE = 0x4
+    }
+
+    public enum ListViewMessages
+    {
+        LVM_SETGROUPINFO = 0x1000 + 147
+    }
 }

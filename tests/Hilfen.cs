@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SolviDor.Tests
+{
+    /// <summary>
+    /// Gibt jedem Test eine frische db.sqlite (die ausgelieferte, leere) im Arbeitsverzeichnis und
+    /// ein neues Model, das sie liest.
+    /// </summary>
+    static class Datenbank
+    {
+        public static string Neu()
+        {
+            string ordner = Path.Combine(Path.GetTempPath(), "solvidor-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ordner);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Datenbank).Assembly.Location), "db.sqlite"), Path.Combine(ordner, "db.sqlite"));
+            Environment.CurrentDirectory = ordner;
+            NeuLesen();
+            return ordner;
+        }
+
+        /// <summary>
+        /// Ein neues Model liest die Datenbank wie bei einem neuen Start.
+        /// </summary>
+        public static void NeuLesen()
+        {
+            typeof(Model).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+    }
+
+    /// <summary>
+    /// Zugriff auf die privaten Felder und Methoden der Formulare, wie sie ihre Handler nutzen.
+    /// </summary>
+    static class Privat
+    {
+        const BindingFlags Alle = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Feld<T>(object obj, string name)
+        {
+            return (T)obj.GetType().GetField(name, Alle).GetValue(obj);
+        }
+
+        public static object Aufruf(object obj, string name, params object[] args)
+        {
+            return obj.GetType().GetMethods(Alle).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(obj, args);
+        }
+
+        /// <summary>
+        /// Ruft den Click-Handler name(sender, EventArgs.Empty) auf.
+        /// </summary>
+        public static void Klick(object obj, string name)
+        {
+            Aufruf(obj, name, null, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// Beantwortet modale Fenster (Dialoge, MessageBoxen), die während einer Aktion aufgehen: das
+    /// n-te neue Fenster geht an die n-te Antwort, die es schließen muss.
+    /// </summary>
+    static class Dialoge
+    {
+        public static List<string> Beantworten(Action aktion, params Action<Form>[] antworten)
+        {
+            var gesehen = new List<string>();
+            var bekannt = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate {
+                Form neu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !bekannt.Contains(f) && f.Visible);
+                if (neu == null) {
+                    return;
+                }
+                bekannt.Add(neu);
+                gesehen.Add(Texte(neu));
+                if (gesehen.Count <= antworten.Length) {
+                    antworten[gesehen.Count - 1](neu);
+                } else {
+                    neu.Close();
+                }
+            };
+            timer.Start();
+            try {
+                aktion();
+            } finally {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.True(gesehen.Count >= antworten.Length, "Es gingen weniger Fenster auf als erwartet: " + string.Join(" | ", gesehen));
+            return gesehen;
+        }
+
+        /// <summary>
+        /// Titel und alle Texte des Fensters, damit ein Test prüfen kann, was es zeigte.
+        /// </summary>
+        static string Texte(Control c)
+        {
+            return c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
+        }
+
+        /// <summary>
+        /// Klickt den Knopf mit dem Text (MessageBox: "OK", "Yes", "No", "Cancel").
+        /// </summary>
+        public static void Knopf(Control c, string text)
+        {
+            Button b = Alle(c).OfType<Button>().First(k => k.Text.Replace("&", "") == text);
+            b.PerformClick();
+        }
+
+        public static IEnumerable<Control> Alle(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Alle(k)));
+        }
+    }
+}
