@@ -93,7 +93,7 @@ namespace SolviDor
                     notiz.ErledigtProzent = rdr["done_percent"] is DBNull ? 0 :  Convert.ToInt32(rdr["done_percent"]);
                     // Only the stored value 1 counts as completed; any other number is false.
                     notiz.Erledigt =Convert.ToInt32(rdr["completed"]) == 1 ? true : false;
-                    notiz.Zeit = Convert.ToInt32(rdr["timer"]);
+                    notiz.Zeit = Convert.ToInt64(rdr["timer"]);
                     notiz.Rtf_text = rdr["rtf_text"].ToString();
                  
 

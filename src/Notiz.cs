@@ -47,8 +47,8 @@ namespace SolviDor
         /// </summary>
         private DateTime? _faelligAm;
         /// <summary>
-        /// Milliseconds as a long, so large totals do not overflow; for example 90 minutes is
-        /// stored as 5400000.
+        /// Stopwatch ticks (10,000,000 a second) as a long, so large totals do not overflow; for
+        /// example 90 minutes is stored as 54000000000.
         /// </summary>
         private long _zeit;
 

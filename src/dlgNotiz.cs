@@ -728,6 +728,14 @@ namespace SolviDor
                 // The list is refilled so the new category becomes selectable, reusing this
                 // dialog's image list.
                 Sys.ComboBoxMitKategorienBefuellen(cbKategorien, imageListKategorie);
+                // The main window gets the new category's button and group; it reloads its list
+                // when this dialog closes.
+                frmMain haupt = Owner as frmMain;
+                if (haupt != null)
+                {
+                    haupt.InitializeCategory();
+                    haupt.InitializeGroups();
+                }
             }
             
         }

@@ -183,6 +183,7 @@ namespace SolviDor {
 		/// </summary>
 		internal void InitializeGroups()
 		{
+			listView1.Groups.Clear();
 			ListViewGroup g;
 			foreach(Kategorie kat in Model.Instanz.Kategorien) {
 				g = new ListViewGroup(string.Format("group_{0}", kat.Id.ToString()), kat.Name);
@@ -199,6 +200,8 @@ namespace SolviDor {
 			
 			if(dlgPreis.ShowDialog(this) == DialogResult.OK) {
 				InitializeCategory();
+				InitializeGroups();
+				Laden();
 				return true;
 			} else {
 				return false;
@@ -684,6 +687,8 @@ namespace SolviDor {
 			if(dlgPreis.ShowDialog(this) == DialogResult.OK)
 			{
 				InitializeCategory();
+				InitializeGroups();
+				Laden();
 			}
 		}
 		

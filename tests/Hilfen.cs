@@ -119,3 +119,56 @@ namespace SolviDor.Tests
         }
     }
 }
+
+namespace SolviDor.Tests
+{
+    /// <summary>
+    /// Antworten für die Dialoge des Programms.
+    /// </summary>
+    static class Antworten
+    {
+        /// <summary>
+        /// Füllt dlgKategorie oder dlgKategorieBearbeiten (Name, Farbe wie nach dem ColorDialog)
+        /// und klickt OK.
+        /// </summary>
+        public static Action<Form> Kategorie(string name, System.Drawing.Color farbe)
+        {
+            return dlg => {
+                Privat.Feld<TextBox>(dlg, "dfName").Text = name;
+                mImageComboBox cb = Privat.Feld<mImageComboBox>(dlg, "cbFarbe");
+                cb.Items.Add(new mImageComboItem("RGB", null, farbe, -1) { Tag = farbe });
+                cb.SelectedIndex = cb.Items.Count - 1;
+                Privat.Feld<Button>(dlg, "pbOk").PerformClick();
+            };
+        }
+
+        public static Action<Form> Knopf(string text)
+        {
+            return dlg => Dialoge.Knopf(dlg, text);
+        }
+    }
+
+    /// <summary>
+    /// Das Hauptfenster auf einer frischen Datenbank, geladen wie nach dem Start.
+    /// </summary>
+    static class Haupt
+    {
+        public static frmMain Starten()
+        {
+            var f = new frmMain();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        public static mListView Liste(frmMain f)
+        {
+            return Privat.Feld<mListView>(f, "listView1");
+        }
+
+        public static IEnumerable<mToolStripButton> KategorieKnoepfe(frmMain f)
+        {
+            return Privat.Feld<ToolStrip>(f, "toolStrip2").Items.OfType<mToolStripButton>();
+        }
+    }
+}
