@@ -51,6 +51,7 @@ namespace SolviDor {
 			this.mnuExtras = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuExport = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuBackup = new System.Windows.Forms.ToolStripMenuItem();
+			this.mnuSync = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
 			this.mnuOptionen = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -291,6 +292,7 @@ namespace SolviDor {
 			this.mnuExtras.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuExport,
             this.mnuBackup,
+            this.mnuSync,
             this.toolStripSeparator6,
             this.mnuOptionen});
 			this.mnuExtras.Name = "mnuExtras";
@@ -312,6 +314,14 @@ namespace SolviDor {
 			this.mnuBackup.Size = new System.Drawing.Size(124, 22);
 			this.mnuBackup.Text = SolviDor.Properties.strings.Backup;
 			this.mnuBackup.Click += new System.EventHandler(this.mnuBackup_Click);
+			// 
+			// mnuSync
+			// 
+			this.mnuSync.Image = global::SolviDor.Properties.Resources.arrow_refresh;
+			this.mnuSync.Name = "mnuSync";
+			this.mnuSync.Size = new System.Drawing.Size(124, 22);
+			this.mnuSync.Text = SolviDor.Properties.strings.Synchronisieren;
+			this.mnuSync.Click += new System.EventHandler(this.mnuSync_Click);
 			// 
 			// toolStripSeparator6
 			// 
@@ -857,6 +867,7 @@ namespace SolviDor {
 		private System.Windows.Forms.ToolStripMenuItem mnuExtras;
 		private System.Windows.Forms.ToolStripMenuItem mnuExport;
 		private System.Windows.Forms.ToolStripMenuItem mnuBackup;
+		private System.Windows.Forms.ToolStripMenuItem mnuSync;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
 		private System.Windows.Forms.ToolStripMenuItem mnuUpdates;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;

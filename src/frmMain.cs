@@ -936,5 +936,11 @@ namespace SolviDor {
 			dlgOptionen dlg = new dlgOptionen();
 			dlg.ShowDialog(this);
 		}
+		
+		void mnuSync_Click(object sender, EventArgs e)
+		{
+			dlgJson dlg = new dlgJson();
+			dlg.ShowDialog(this);
+		}
 	}
 }

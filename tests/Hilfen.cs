@@ -70,6 +70,7 @@ namespace SolviDor.Tests
         public static List<string> Beantworten(Action aktion, params Action<Form>[] antworten)
         {
             var gesehen = new List<string>();
+            Exception fehler = null;
             var bekannt = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate {
@@ -79,9 +80,15 @@ namespace SolviDor.Tests
                 }
                 bekannt.Add(neu);
                 gesehen.Add(Texte(neu));
-                if (gesehen.Count <= antworten.Length) {
-                    antworten[gesehen.Count - 1](neu);
-                } else {
+                try {
+                    if (gesehen.Count <= antworten.Length) {
+                        antworten[gesehen.Count - 1](neu);
+                    } else {
+                        neu.Close();
+                    }
+                } catch (Exception ex) {
+                    // Ein Fehler in der Antwort schließt das Fenster und scheitert nach der Aktion.
+                    fehler = fehler ?? ex;
                     neu.Close();
                 }
             };
@@ -91,6 +98,9 @@ namespace SolviDor.Tests
             } finally {
                 timer.Stop();
                 timer.Dispose();
+            }
+            if (fehler != null) {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fehler).Throw();
             }
             Assert.True(gesehen.Count >= antworten.Length, "Es gingen weniger Fenster auf als erwartet: " + string.Join(" | ", gesehen));
             return gesehen;
