@@ -16,6 +16,40 @@ namespace SolviDor.Tests
     /// </summary>
     static class Datenbank
     {
+        /// <summary>
+        /// Führt SQL auf der Datenbank des Tests aus; die Werte gehen als @p0, @p1, ... hinein.
+        /// </summary>
+        public static void Sql(string sql, params object[] werte)
+        {
+            using (var cn = new System.Data.SQLite.SQLiteConnection("Data Source=db.sqlite")) {
+                cn.Open();
+                using (var cmd = new System.Data.SQLite.SQLiteCommand(sql, cn)) {
+                    for (int i = 0; i < werte.Length; i++) {
+                        cmd.Parameters.AddWithValue("@p" + i, werte[i]);
+                    }
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Legt eine Kategorie über das Model an und gibt sie zurück.
+        /// </summary>
+        public static Kategorie Kategorie(string name, System.Drawing.Color farbe)
+        {
+            Model.Instanz.AddObject(new Kategorie(name, farbe));
+            return Model.Instanz.Kategorien.Last();
+        }
+
+        /// <summary>
+        /// Legt eine Notiz über das Model an und gibt sie zurück.
+        /// </summary>
+        public static Notiz Notiz(Kategorie kat, string titel, string text = "", bool erledigt = false, int prio = 2)
+        {
+            Model.Instanz.AddObject(new Notiz { Kategorie = kat, Titel = titel, Text = text, Rtf_text = "", Prio = prio, Erledigt = erledigt, AnlageDatum = DateTime.Now });
+            return Model.Instanz.Notizen.Last();
+        }
+
         public static string Neu()
         {
             string ordner = Path.Combine(Path.GetTempPath(), "solvidor-test-" + Guid.NewGuid().ToString("N"));
@@ -67,13 +101,23 @@ namespace SolviDor.Tests
     /// </summary>
     static class Dialoge
     {
+        /// <summary>
+        /// Nur der innerste Aufruf beantwortet neue Fenster, auch wenn eine Antwort selbst wieder
+        /// Beantworten aufruft.
+        /// </summary>
+        static int tiefe;
+
         public static List<string> Beantworten(Action aktion, params Action<Form>[] antworten)
         {
+            int ebene = ++tiefe;
             var gesehen = new List<string>();
             Exception fehler = null;
             var bekannt = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate {
+                if (ebene != tiefe) {
+                    return;
+                }
                 Form neu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !bekannt.Contains(f) && f.Visible);
                 if (neu == null) {
                     return;
@@ -96,6 +140,7 @@ namespace SolviDor.Tests
             try {
                 aktion();
             } finally {
+                tiefe--;
                 timer.Stop();
                 timer.Dispose();
             }
@@ -111,7 +156,9 @@ namespace SolviDor.Tests
         /// </summary>
         static string Texte(Control c)
         {
-            return c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
+            // Monos MessageBox zeichnet ihren Text selbst, er steht in msgbox_text.
+            object text = c.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(c);
+            return c.Text + " " + text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
         }
 
         /// <summary>
@@ -156,6 +203,17 @@ namespace SolviDor.Tests
         {
             return dlg => Dialoge.Knopf(dlg, text);
         }
+
+        /// <summary>
+        /// Gibt im SaveFileDialog (unter Mono ein Formular) den Pfad ein und speichert.
+        /// </summary>
+        public static Action<Form> Datei(string pfad)
+        {
+            return dlg => {
+                Dialoge.Alle(dlg).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pfad;
+                Dialoge.Knopf(dlg, "Save");
+            };
+        }
     }
 
     /// <summary>
@@ -174,6 +232,29 @@ namespace SolviDor.Tests
         public static mListView Liste(frmMain f)
         {
             return Privat.Feld<mListView>(f, "listView1");
+        }
+
+        /// <summary>
+        /// Die Titel der Notizen in der Liste, in ihrer Reihenfolge.
+        /// </summary>
+        public static string[] Titel(frmMain f)
+        {
+            return Liste(f).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+        }
+
+        /// <summary>
+        /// Wählt genau die Notizen mit diesen Titeln in der Liste aus.
+        /// </summary>
+        public static void Auswaehlen(frmMain f, params string[] titel)
+        {
+            foreach (ListViewItem i in Liste(f).Items) {
+                i.Selected = titel.Contains(i.SubItems[1].Text);
+            }
+        }
+
+        public static string Status(frmMain f)
+        {
+            return Privat.Feld<ToolStripStatusLabel>(f, "toolStripStatusLabel1").Text;
         }
 
         public static IEnumerable<mToolStripButton> KategorieKnoepfe(frmMain f)
