@@ -681,15 +681,7 @@ namespace SolviDor {
 		
 		void pbKategorieAdd_Click(object sender, EventArgs e)
 		{
-			Kategorie kategorie = new Kategorie();
-			dlgKategorie dlgPreis = new dlgKategorie(kategorie);
-			
-			if(dlgPreis.ShowDialog(this) == DialogResult.OK)
-			{
-				InitializeCategory();
-				InitializeGroups();
-				Laden();
-			}
+			NeueKategorieAnlegen();
 		}
 		
 		void pbErledigteAnzeigen_Click(object sender, EventArgs e)

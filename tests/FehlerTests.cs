@@ -15,9 +15,10 @@ namespace SolviDor.Tests
         public void Zeit_UeberDreieinhalbMinuten_WirdNachNeustartGelesen()
         {
             Datenbank.Neu();
-            Model.Instanz.AddObject(new Kategorie("Arbeit", Color.Red));
+            Notiz notiz = Datenbank.Notiz(Datenbank.Kategorie("Arbeit", Color.Red), "T");
             long zeit = TimeSpan.FromMinutes(5).Ticks;
-            Model.Instanz.AddObject(new Notiz { Kategorie = Model.Instanz.Kategorien[0], Titel = "T", Text = "", Rtf_text = "", Prio = 1, Zeit = zeit, AnlageDatum = DateTime.Now });
+            notiz.Zeit = zeit;
+            Model.Instanz.AddObject(notiz);
 
             Datenbank.NeuLesen();
 
@@ -28,8 +29,7 @@ namespace SolviDor.Tests
         public void KategorieUmbenannt_NotizenStehenUnterNeuemNamen()
         {
             Datenbank.Neu();
-            Model.Instanz.AddObject(new Kategorie("Alt", Color.Red));
-            Model.Instanz.AddObject(new Notiz { Kategorie = Model.Instanz.Kategorien[0], Titel = "T", Text = "", Rtf_text = "", Prio = 1, AnlageDatum = DateTime.Now });
+            Datenbank.Notiz(Datenbank.Kategorie("Alt", Color.Red), "T");
             using (frmMain f = Haupt.Starten()) {
                 Haupt.KategorieKnoepfe(f).Single().Checked = true;
 

@@ -12,10 +12,7 @@ namespace SolviDor.Tests
         public void Start_LeereDatenbank_ZeigtHauptfensterMitNullZaehlern()
         {
             Datenbank.Neu();
-            using (var f = new frmMain()) {
-                f.Show();
-                Application.DoEvents();
-
+            using (frmMain f = Haupt.Starten()) {
                 Assert.Equal("0 Notizen, 0 Kategorien, 0 Erledigt", Privat.Feld<ToolStripStatusLabel>(f, "toolStripStatusLabel1").Text);
                 Assert.Empty(Privat.Feld<mListView>(f, "listView1").Items);
             }
