@@ -194,6 +194,8 @@ namespace SolviDor {
         private void pbOk_Click(object sender, EventArgs e)
         {
             Settings sett = Settings.Default;
+            // Was andere Dialoge inzwischen gespeichert haben (z. B. NotizSize), nicht überschreiben
+            sett.Reload();
             sett.Sprache = cbSprache.SelectedItem as string;
             sett.MenuGui = cbMenuGui.SelectedItem as string;
             sett.ToolbarGui = cbToolbarGui.SelectedItem as string;

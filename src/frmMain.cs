@@ -198,14 +198,13 @@ namespace SolviDor {
 			Kategorie kategorie = new Kategorie();
 			dlgKategorie dlgPreis = new dlgKategorie(kategorie);
 			
-			if(dlgPreis.ShowDialog(this) == DialogResult.OK) {
-				InitializeCategory();
-				InitializeGroups();
-				Laden();
-				return true;
-			} else {
-				return false;
-			}
+			// With its close box unticked the dialog stores each category and ends with Cancel, so
+			// buttons, groups and list are rebuilt either way.
+			bool ok = dlgPreis.ShowDialog(this) == DialogResult.OK;
+			InitializeCategory();
+			InitializeGroups();
+			Laden();
+			return ok;
 		}
 
 		/// <summary>

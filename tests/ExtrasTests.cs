@@ -59,8 +59,13 @@ namespace SolviDor.Tests
                         Privat.Feld<CheckBox>(dlg, "cbHervorheben").Checked = true;
                         Privat.Feld<CheckBox>(dlg, "cbAutomatischErledigt").Checked = true;
                         Dialoge.Beantworten(Privat.Feld<Button>(dlg, "pbSchriftart").PerformClick, Antworten.Knopf("OK"));
+                        using (var notiz = new dlgNotiz()) {
+                            notiz.Size = new Size(700, 500);
+                            Privat.Klick(notiz, "mnuFensterSizeSpeichern_Click");
+                        }
                         Privat.Feld<Button>(dlg, "pbOk").PerformClick();
                     });
+                    Assert.Equal(new Size(700, 500), new Settings().NotizSize);
                     Assert.Equal(new object[] { "English", "System", "Professional", "", true, true }, new object[] { sett.Sprache, sett.MenuGui, sett.ToolbarGui, sett.KategorieGui, sett.NotizHervorheben, sett.AutomatischErledigt });
                     Assert.NotNull(sett.NotizSchriftart);
                     Assert.Equal("English", new Settings().Sprache);
@@ -80,6 +85,7 @@ namespace SolviDor.Tests
                 sett.NotizSchriftart = (Font)vorher[4];
                 sett.NotizHervorheben = (bool)vorher[5];
                 sett.AutomatischErledigt = (bool)vorher[6];
+                sett.NotizSize = Size.Empty;
                 sett.Save();
             }
         }

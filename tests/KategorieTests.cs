@@ -60,6 +60,8 @@ namespace SolviDor.Tests
                 Assert.Contains(string.Format(strings.Meldung_feldFarbeUngultig, strings.Farbe), meldungen[1]);
                 Assert.Contains(string.Format(strings.Meldung_Fehler12, strings.Farbe), meldungen[2]);
                 Assert.Equal("Arbeit", Model.Instanz.Kategorien.Single().Name);
+                Assert.Equal("Arbeit", Haupt.KategorieKnoepfe(f).Single().Text);
+                Assert.Equal("Arbeit", Haupt.Liste(f).Groups.Cast<ListViewGroup>().Single().Header);
             }
         }
 
