@@ -732,7 +732,6 @@ namespace SolviDor {
 		void mnuNeuKategorie_Click(object sender, EventArgs e)
 		{
 			NeueKategorieAnlegen();
-			InitializeCategory();
 		}
 		
 		void mnuLaden_Click(object sender, EventArgs e)
