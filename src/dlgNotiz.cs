@@ -723,19 +723,19 @@ namespace SolviDor
 
             dlgKategorie kForm = new dlgKategorie(kategorie);
 
-            if (kForm.ShowDialog(this) == DialogResult.OK)
+            // With its close box unticked the dialog stores each category and ends with Cancel, so
+            // the list, buttons and groups are refilled either way.
+            kForm.ShowDialog(this);
+            // The list is refilled so the new category becomes selectable, reusing this
+            // dialog's image list.
+            Sys.ComboBoxMitKategorienBefuellen(cbKategorien, imageListKategorie);
+            // The main window gets the new category's button and group; it reloads its list
+            // when this dialog closes.
+            frmMain haupt = Owner as frmMain;
+            if (haupt != null)
             {
-                // The list is refilled so the new category becomes selectable, reusing this
-                // dialog's image list.
-                Sys.ComboBoxMitKategorienBefuellen(cbKategorien, imageListKategorie);
-                // The main window gets the new category's button and group; it reloads its list
-                // when this dialog closes.
-                frmMain haupt = Owner as frmMain;
-                if (haupt != null)
-                {
-                    haupt.InitializeCategory();
-                    haupt.InitializeGroups();
-                }
+                haupt.InitializeCategory();
+                haupt.InitializeGroups();
             }
             
         }

@@ -46,7 +46,11 @@ namespace SolviDor.Tests
             using (frmMain f = Haupt.Starten()) {
                 Dialoge.Beantworten(() => Privat.Klick(f, "pbKategorieAdd_Click"), Antworten.Kategorie("Eins", Color.Red));
                 Dialoge.Beantworten(() => Privat.Klick(f, "pbNeuNotiz_Click"), notiz => {
-                    Dialoge.Beantworten(() => Privat.Klick(notiz, "pbNeueKategorie_Click"), Antworten.Kategorie("Zwei", Color.Blue));
+                    Dialoge.Beantworten(() => Privat.Klick(notiz, "pbNeueKategorie_Click"), dlg => {
+                        Privat.Feld<CheckBox>(dlg, "cbSchliessen").Checked = false;
+                        Antworten.Kategorie("Zwei", Color.Blue)(dlg);
+                        dlg.Close();
+                    });
                     Privat.Feld<ComboBox>(notiz, "cbKategorien").SelectedIndex = 1;
                     Privat.Klick(notiz, "pbOk_Click");
                 });
