@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
+using System.Reflection;
 using SolviDor.Global;
 
 
@@ -61,9 +62,10 @@ namespace SolviDor
         private void SetGroupCollapse(GroupState state)
         {
 
-            // Passes each index i as the group id, from 0 up to and including Groups.Count.
-            for (int i = 0; i <= Groups.Count; i++)
+            // Each group is addressed by its own id, not by its list position.
+            for (int i = 0; i < Groups.Count; i++)
             {
+                int id = GruppenId(Groups[i], i);
                 LVGROUP oGroup = new LVGROUP();
                 // cbSize must hold the marshalled size of the struct so the control reads the
                 // right layout.
@@ -71,7 +73,7 @@ namespace SolviDor
                 oGroup.state = (int)state;
                 // With only LVGF_STATE in the mask, only the state field is applied.
                 oGroup.mask = ListViewGroupMask.LVGF_STATE;
-                oGroup.iGroupId = i;
+                oGroup.iGroupId = id;
 
                 oGroup.img = SolviDor.Global.Sys.GetImageListPrio().Images[0];
 
@@ -83,7 +85,7 @@ namespace SolviDor
                     Marshal.StructureToPtr(oGroup, pGroup, false);
                     // The message reads the struct synchronously, so the buffer can be freed right
                     // after the call.
-                    SendMessage(this.Handle, (int)ListViewMessages.LVM_SETGROUPINFO, i, pGroup);
+                    SendMessage(this.Handle, (int)ListViewMessages.LVM_SETGROUPINFO, id, pGroup);
                 }
                 catch (Exception ex)
                 {
@@ -100,13 +102,12 @@ namespace SolviDor
         }
 
         /// <summary>
-        /// Collapses only groups whose header equals name exactly, comparing headers from index 0
-        /// up to Groups.Count - 2.
+        /// Collapses only groups whose header equals name exactly, comparing every group's header.
         /// </summary>
         public void SetGroupCollapse(string name)
         {
             GroupState state = GroupState.COLLAPSED | GroupState.COLLAPSIBLE;
-            for (int i = 0; i < Groups.Count-1; i++)
+            for (int i = 0; i < Groups.Count; i++)
             {
                 if (Groups[i].Header == name)
                 {
@@ -114,15 +115,14 @@ namespace SolviDor
                     oGroup.cbSize = Marshal.SizeOf(oGroup);
                     oGroup.state = (int)state;
                     oGroup.mask = ListViewGroupMask.LVGF_STATE;
-                    // The list index is sent as the group id, so this assumes group ids match list
-                    // positions.
-                    oGroup.iGroupId = i;
+                    int id = GruppenId(Groups[i], i);
+                    oGroup.iGroupId = id;
                     IntPtr pGroup = IntPtr.Zero;
                     try
                     {
                         pGroup = Marshal.AllocHGlobal(oGroup.cbSize);
                         Marshal.StructureToPtr(oGroup, pGroup, false);
-                        SendMessage(this.Handle, (int)ListViewMessages.LVM_SETGROUPINFO, i, pGroup);
+                        SendMessage(this.Handle, (int)ListViewMessages.LVM_SETGROUPINFO, id, pGroup);
                     }
                     catch (Exception ex)
                     {
@@ -135,6 +135,17 @@ namespace SolviDor
                 }
             }
 
+        }
+
+        /// <summary>
+        /// Liefert die Id, unter der die Gruppe im Steuerelement geführt wird.
+        /// </summary>
+        private static int GruppenId(ListViewGroup gruppe, int index)
+        {
+            // .NET keeps the id in the internal property ID; Mono's ListViewGroup has none, and
+            // there the list position is passed instead.
+            PropertyInfo id = typeof(ListViewGroup).GetProperty("ID", BindingFlags.NonPublic | BindingFlags.Instance);
+            return id == null ? index : (int)id.GetValue(gruppe, null);
         }
 
     }
