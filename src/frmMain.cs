@@ -914,7 +914,7 @@ namespace SolviDor {
 						// same order. All notes are exported, no matter which filter is set.
 						sw.WriteLine(string.Format("\"{0}\",\"{1}\",\"{2}\",\"{3}\",\"{4}\"", "ID", strings.Kategorie, strings.Titel, strings.Datum, strings.Erledigt));
 						foreach(Notiz item in Model.Instanz.Notizen) {
-							sw.WriteLine(string.Format("\"{0}\",\"{1}\",\"{2}\",\"{3}\",\"{4}\"", item.Id, item.Kategorie.Name, item.Titel, item.AnlageDatum, item.Erledigt));
+							sw.WriteLine(string.Format("\"{0}\",\"{1}\",\"{2}\",\"{3}\",\"{4}\"", item.Id, item.Kategorie.Name.Replace("\"", "\"\""), item.Titel.Replace("\"", "\"\""), item.AnlageDatum, item.Erledigt));
 						}
 					}
 				}
