@@ -232,6 +232,8 @@ namespace SolviDor {
             InitializeComponent();
             // Set before any swatch is added to imageList1.
             imageList1.ColorDepth=ColorDepth.Depth32Bit;
+            // Disposed with the dialog's other components.
+            components.Add(imageList1);
 
             neueKategorie = kategorie;
         }
@@ -254,6 +256,7 @@ namespace SolviDor {
                 // Selects the new colour so that OK picks it up.
                 cbFarbe.SelectedIndex= cbFarbe.Items.Count-1;
             }
+            colDlg.Dispose();
         }
 
         private void pbOk_Click(object sender, EventArgs e)

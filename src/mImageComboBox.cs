@@ -42,15 +42,18 @@ namespace SolviDor {
                         mImageComboItem item = (mImageComboItem)Items[e.Index];
                         if (item.ImageIndex != -1) {
                             ImageList.Draw(e.Graphics, e.Bounds.Left, e.Bounds.Top, item.ImageIndex);
-                            e.Graphics.DrawString(item.Text, item.Font, new System.Drawing.SolidBrush(item.ForeColor), e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top);
+                            using (System.Drawing.Brush pinsel = new System.Drawing.SolidBrush(item.ForeColor))
+                                e.Graphics.DrawString(item.Text, item.Font, pinsel, e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top);
                         } else {
                             // The text is still offset by the image width, so it lines up with
                             // items that have images.
-                            e.Graphics.DrawString(item.Text, item.Font, new System.Drawing.SolidBrush(item.ForeColor), e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top);
+                            using (System.Drawing.Brush pinsel = new System.Drawing.SolidBrush(item.ForeColor))
+                                e.Graphics.DrawString(item.Text, item.Font, pinsel, e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top);
                         }
                     }
                 } else {
-                    e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, new System.Drawing.SolidBrush(e.ForeColor), e.Bounds.Left, e.Bounds.Top);
+                    using (System.Drawing.Brush pinsel = new System.Drawing.SolidBrush(e.ForeColor))
+                        e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, pinsel, e.Bounds.Left, e.Bounds.Top);
                 }
             }
         }

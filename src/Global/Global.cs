@@ -119,6 +119,8 @@ namespace SolviDor.Global {
             }
             // Drawn last so the gradient covers the white interior.
             gr.FillRectangle(b,new Rectangle(2,2,10,10));
+            b.Dispose();
+            gr.Dispose();
 
             return bmp;
         }
