@@ -499,7 +499,7 @@ namespace SolviDor {
 			this.pbGruppenExpand.Name = "pbGruppenExpand";
 			this.pbGruppenExpand.Size = new System.Drawing.Size(23, 22);
 			this.pbGruppenExpand.Text = SolviDor.Properties.strings.Gruppeaufklappen;
-			this.pbGruppenExpand.Click += new System.EventHandler(this.toolStripButton7_Click);
+			this.pbGruppenExpand.Click += new System.EventHandler(this.pbGruppenExpand_Click);
 			// 
 			// pbGruppenMin
 			// 
@@ -509,7 +509,7 @@ namespace SolviDor {
 			this.pbGruppenMin.Name = "pbGruppenMin";
 			this.pbGruppenMin.Size = new System.Drawing.Size(23, 22);
 			this.pbGruppenMin.Text = SolviDor.Properties.strings.Gruppezusammenklappen;
-			this.pbGruppenMin.Click += new System.EventHandler(this.toolStripButton8_Click);
+			this.pbGruppenMin.Click += new System.EventHandler(this.pbGruppenMin_Click);
 			// 
 			// toolStripSeparator7
 			// 

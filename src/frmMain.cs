@@ -143,9 +143,9 @@ namespace SolviDor {
 				}
 			}
 			
-			foreach(string obj in toDelete)
+			foreach(string name in toDelete)
 			{
-				toolStrip2.Items.RemoveByKey(obj);
+				toolStrip2.Items.RemoveByKey(name);
 			}
 			
 			foreach(Kategorie kat in Model.Instanz.Kategorien) {
@@ -196,11 +196,11 @@ namespace SolviDor {
 		bool NeueKategorieAnlegen()
 		{
 			Kategorie kategorie = new Kategorie();
-			dlgKategorie dlgPreis = new dlgKategorie(kategorie);
+			dlgKategorie dlg = new dlgKategorie(kategorie);
 			
 			// With its close box unticked the dialog stores each category and ends with Cancel, so
 			// buttons, groups and list are rebuilt either way.
-			bool ok = dlgPreis.ShowDialog(this) == DialogResult.OK;
+			bool ok = dlg.ShowDialog(this) == DialogResult.OK;
 			InitializeCategory();
 			InitializeGroups();
 			Laden();
@@ -242,7 +242,6 @@ namespace SolviDor {
 					ListOfListOfNotiz.Add(resultSet.Where(e => e.Kategorie.Name == item.Name).ToList());
 				}
 				
-				resultSet = new List<Notiz>();
 				resultSet = ListOfListOfNotiz.SelectMany(x => x).ToList();
 
 			}
@@ -330,8 +329,7 @@ namespace SolviDor {
 				if((c is ToolStripButton) && (c as ToolStripButton).Tag is Kategorie) {
 					ToolStripButton b = c as ToolStripButton;
 					if(b.Checked) {
-						Kategorie r = b.Tag as Kategorie;
-						result.Add(r);
+						result.Add(b.Tag as Kategorie);
 					}
 				}
 			}
@@ -350,8 +348,7 @@ namespace SolviDor {
 				Stopwatch watch = AlleTimer[obj.Id];
 				if(watch.IsRunning) {
 					watch.Stop();
-					long o_zeit = obj.Zeit;
-					obj.Zeit = watch.Elapsed.Ticks + o_zeit;
+					obj.Zeit += watch.Elapsed.Ticks;
 					Model.Instanz.AddObject(obj);
 					AlleTimer.Remove(obj.Id);
 
@@ -550,12 +547,12 @@ namespace SolviDor {
 			Laden();
 		}
 
-		void toolStripButton8_Click(object sender, EventArgs e)
+		void pbGruppenMin_Click(object sender, EventArgs e)
 		{
 			listView1.Collapse();
 		}
 		
-		void toolStripButton7_Click(object sender, EventArgs e)
+		void pbGruppenExpand_Click(object sender, EventArgs e)
 		{
 			listView1.Expand();
 		}
@@ -654,8 +651,8 @@ namespace SolviDor {
 		
 		void dfSchnellsuche_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Character 13 is the Enter key, so the search runs only when Enter is pressed.
-			if(e.KeyChar == 13) {
+			// The search runs only when Enter is pressed.
+			if(e.KeyChar == (char)Keys.Enter) {
 				Laden();
 			}
 		}        
@@ -803,8 +800,7 @@ namespace SolviDor {
 				// With several categories checked, one confirmation covers all of them and their
 				// notes.
 				DialogResult dr = MessageBox.Show(strings.Meldung_kategorieMitNotizenLoeschen, this.Text, MessageBoxButtons.YesNo);
-				bool zweiteRunde = dr == DialogResult.Yes ? true : false;
-				if(zweiteRunde) {
+				if(dr == DialogResult.Yes) {
 					foreach(Kategorie item in GetClickedGroups())
 					{
 						bool istDrinnNotizen = Model.Instanz.Notizen.Exists(delegate(Notiz it) {
@@ -886,8 +882,6 @@ namespace SolviDor {
 						// the 5th of March gives "Backup_5_3_" followed by the year.
 						sfd.FileName = string.Format("Backup_{0}_{1}_{2}", DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year);
 						if (sfd.ShowDialog() == DialogResult.OK) {
-							
-							FileInfo fInfo = new FileInfo(sfd.FileName);
 							
 							File.Copy(src, sfd.FileName, true);
 							

@@ -127,7 +127,7 @@ namespace SolviDor.Tests
                 Privat.Klick(f, "pbGruppieren_Click");
                 Assert.True(liste.ShowGroups);
 
-                foreach (string handler in new[] { "toolStripButton7_Click", "toolStripButton8_Click", "aufklappenToolStripMenuItem_Click", "zuklappenToolStripMenuItem_Click" }) {
+                foreach (string handler in new[] { "pbGruppenExpand_Click", "pbGruppenMin_Click", "aufklappenToolStripMenuItem_Click", "zuklappenToolStripMenuItem_Click" }) {
                     Privat.Klick(f, handler);
                 }
                 Assert.Equal(2, liste.Groups.Count);
