@@ -573,8 +573,8 @@ namespace SolviDor
                 pbNotizloschen.Enabled = false;
             }
 
-            // A new note defaults to the last priority entry, index 2. For an existing note, line
-            // 595 overwrites it.
+            // A new note defaults to the last priority entry, index 2. For an existing note, its
+            // Prio overwrites it below.
             cbPrio.SelectedIndex = cbPrio.Items.Count - 1;
 
             if (aktNotiz != null)
@@ -585,9 +585,7 @@ namespace SolviDor
 
                 // FindString returns -1 when no entry starts with the name, and index -1 leaves no
                 // category selected.
-                int selectedKatIndex = cbKategorien.FindString(aktNotiz.Kategorie.Name); ;
-
-                cbKategorien.SelectedIndex = selectedKatIndex;
+                cbKategorien.SelectedIndex = cbKategorien.FindString(aktNotiz.Kategorie.Name);
 
                 // A checked box means "no date". Setting it here fires CheckedChanged, which
                 // enables or disables the matching picker before its value is filled.
@@ -616,10 +614,10 @@ namespace SolviDor
 
         private void pbOk_Click(object sender, EventArgs e)
         {
-            SpeichernUndScliessen();
+            SpeichernUndSchliessen();
         }
 
-        private void SpeichernUndScliessen()
+        private void SpeichernUndSchliessen()
         {
             if (aktNotiz == null)
             {
@@ -699,10 +697,10 @@ namespace SolviDor
             {
                 StringBuilder link = new StringBuilder();
 
-                string empFaenger = "";
+                string empfaenger = "";
                 // Both parts are escaped so that spaces, '&' or '?' in them don't break the mailto
                 // URI. The empty recipient leaves the To field open.
-                link.Append(string.Format("mailto:{0}?subject={1}&body={2}", empFaenger, Uri.EscapeDataString(dfTitel.Text), Uri.EscapeDataString(dfText.Text)));
+                link.Append(string.Format("mailto:{0}?subject={1}&body={2}", empfaenger, Uri.EscapeDataString(dfTitel.Text), Uri.EscapeDataString(dfText.Text)));
                 Process.Start(link.ToString());
 
             }
@@ -768,7 +766,7 @@ namespace SolviDor
 
         private void pbSpeichernUndSchliessen_Click(object sender, EventArgs e)
         {
-            SpeichernUndScliessen();
+            SpeichernUndSchliessen();
         }
     }
 }
