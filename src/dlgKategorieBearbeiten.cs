@@ -5,27 +5,27 @@ using SolviDor.Global;
 
 namespace SolviDor {
 	public partial class dlgKategorieBearbeiten : Form {
-		Kategorie neueKategorie;
+		Kategorie aktKategorie;
 
 		bool EingabeOk {
 			get {
-				var Name = this.dfName.Text;
-				Name = Name.Trim();
-				var sc = this.cbFarbe.SelectedItem as mImageComboItem;
-				if (string.IsNullOrEmpty(Name)) {
+				var name = this.dfName.Text;
+				name = name.Trim();
+				var item = this.cbFarbe.SelectedItem as mImageComboItem;
+				if (string.IsNullOrEmpty(name)) {
 					return false;
 				}
 
-				if (sc == null) {
+				if (item == null) {
 					return false;
 				}
 
-				if (!(sc.Tag is Color)) {
+				if (!(item.Tag is Color)) {
 					return false;
 				}
 
-				neueKategorie.Name = Name;
-				neueKategorie.Farbe = (Color) sc.Tag;
+				aktKategorie.Name = name;
+				aktKategorie.Farbe = (Color) item.Tag;
 
 				return true;
 			}
@@ -35,16 +35,16 @@ namespace SolviDor {
 		public dlgKategorieBearbeiten(Kategorie kategorie) {
 			InitializeComponent();
 			this.imageList1.ColorDepth = ColorDepth.Depth32Bit;
-			this.neueKategorie = kategorie;
+			this.aktKategorie = kategorie;
 			this.Icon = Icon.FromHandle(Sys.CreateBitmapColor(16, 16, kategorie.Farbe).GetHicon());
 
-			this.dfName.Text = this.neueKategorie.Name;
-			Bitmap img = Sys.CreateBitmapColor(14, 14, this.neueKategorie.Farbe);
+			this.dfName.Text = this.aktKategorie.Name;
+			Bitmap img = Sys.CreateBitmapColor(14, 14, this.aktKategorie.Farbe);
 			this.imageList1.Images.Add(img);
 			this.cbFarbe.ImageList = this.imageList1;
-			mImageComboItem sc = new mImageComboItem(string.Format("RGB [{0},{1},{2}]", neueKategorie.Farbe.R, neueKategorie.Farbe.G, neueKategorie.Farbe.B), new Font("Verdana", 8), Color.Black, this.imageList1.Images.Count - 1);
-			sc.Tag = this.neueKategorie.Farbe;
-			this.cbFarbe.Items.Add(sc);
+			mImageComboItem item = new mImageComboItem(string.Format("RGB [{0},{1},{2}]", aktKategorie.Farbe.R, aktKategorie.Farbe.G, aktKategorie.Farbe.B), new Font("Verdana", 8), Color.Black, this.imageList1.Images.Count - 1);
+			item.Tag = this.aktKategorie.Farbe;
+			this.cbFarbe.Items.Add(item);
 			this.cbFarbe.SelectedIndex = this.cbFarbe.Items.Count - 1;
 		}
 		
@@ -56,9 +56,9 @@ namespace SolviDor {
 				Bitmap img = Sys.CreateBitmapColor(14, 14, cd.Color);
 				this.imageList1.Images.Add(img);
 				this.cbFarbe.ImageList = this.imageList1;
-				mImageComboItem sc = new mImageComboItem(string.Format("RGB [{0},{1},{2}]", cd.Color.R, cd.Color.G, cd.Color.B), new Font("Verdana", 8), Color.Black, this.imageList1.Images.Count - 1);
-				sc.Tag = cd.Color;
-				this.cbFarbe.Items.Add(sc);
+				mImageComboItem item = new mImageComboItem(string.Format("RGB [{0},{1},{2}]", cd.Color.R, cd.Color.G, cd.Color.B), new Font("Verdana", 8), Color.Black, this.imageList1.Images.Count - 1);
+				item.Tag = cd.Color;
+				this.cbFarbe.Items.Add(item);
 				this.cbFarbe.SelectedIndex = this.cbFarbe.Items.Count - 1;
 			}
 		}
@@ -70,7 +70,7 @@ namespace SolviDor {
 			}
 
 			this.DialogResult = DialogResult.OK;
-			Model.Instanz.AddObject(neueKategorie);
+			Model.Instanz.AddObject(aktKategorie);
 		}
 		
 	}
