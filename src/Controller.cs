@@ -193,8 +193,7 @@ namespace SolviDor
 
         public Kategorie GetKategorieById(int id)
         {
-            var v = _kategorien.FirstOrDefault(e => e.Id == id);
-            return v;
+            return _kategorien.FirstOrDefault(e => e.Id == id);
         }
 
 
@@ -248,9 +247,7 @@ namespace SolviDor
                 cmd.Parameters.AddWithValue("@category", item.Kategorie.Id);
                 cmd.Parameters.AddWithValue("@text", item.Text);
                 cmd.Parameters.AddWithValue("@rtf_text", item.Rtf_text);
-                // The timer is passed as a 64-bit value here but as the plain property value on
-                // insert.
-                cmd.Parameters.AddWithValue("@timer", Convert.ToInt64(item.Zeit));
+                cmd.Parameters.AddWithValue("@timer", item.Zeit);
                 cmd.Parameters.AddWithValue("@priority", item.Prio);
                 cmd.Parameters.AddWithValue("@done_percent", item.ErledigtProzent);
                 cmd.Parameters.AddWithValue("@completed", item.Erledigt);
@@ -294,7 +291,7 @@ namespace SolviDor
                     }
                     transaction.Commit();
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     try
                     {

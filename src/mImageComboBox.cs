@@ -26,12 +26,10 @@ namespace SolviDor {
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e) {
-            DrawItemEventArgs diea = e;
-
             base.OnDrawItem(e);
 
-            diea.DrawBackground();
-            diea.DrawFocusRectangle();
+            e.DrawBackground();
+            e.DrawFocusRectangle();
 
 
             // Index is -1 when nothing is selected, and then only the background is drawn.
