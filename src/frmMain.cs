@@ -359,7 +359,7 @@ namespace SolviDor {
 					this.mnuTimerStopp.Enabled = false;
 
 					// The index is read before Laden, because Laden clears and refills the list.
-					// The same position is then selected again after the refill.
+					// The same position is then selected and focused again after the refill.
 					int i = -1;
 					if(listView1.SelectedIndices != null && listView1.SelectedItems.Count == 1) {
 						i = listView1.SelectedItems[0].Index;
@@ -369,6 +369,7 @@ namespace SolviDor {
 					
 					if(i >= 0) {
 						listView1.Items[i].Selected = true;
+						listView1.Items[i].Focused = true;
 					}
 				}
 			}

@@ -94,6 +94,7 @@ namespace SolviDor.Tests
 
                 Assert.Empty(alle);
                 Assert.Equal("00:00:01", Haupt.Liste(f).Items[0].SubItems[6].Text);
+                Assert.Same(Haupt.Liste(f).SelectedItems[0], Haupt.Liste(f).FocusedItem);
                 Datenbank.NeuLesen();
                 long zeit = Model.Instanz.Notizen.First().Zeit;
                 Assert.InRange(zeit, TimeSpan.FromSeconds(1.1).Ticks, TimeSpan.FromSeconds(2).Ticks);
