@@ -724,6 +724,7 @@ namespace SolviDor
             // With its close box unticked the dialog stores each category and ends with Cancel, so
             // the list, buttons and groups are refilled either way.
             kForm.ShowDialog(this);
+            kForm.Dispose();
             // The list is refilled so the new category becomes selectable, reusing this
             // dialog's image list.
             Sys.ComboBoxMitKategorienBefuellen(cbKategorien, imageListKategorie);

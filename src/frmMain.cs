@@ -201,6 +201,7 @@ namespace SolviDor {
 			// With its close box unticked the dialog stores each category and ends with Cancel, so
 			// buttons, groups and list are rebuilt either way.
 			bool ok = dlg.ShowDialog(this) == DialogResult.OK;
+			dlg.Dispose();
 			InitializeCategory();
 			InitializeGroups();
 			Laden();
